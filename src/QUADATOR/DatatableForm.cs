@@ -45,8 +45,8 @@ namespace QUADATOR
             // This unit suffix goes after each of the max, min and average values.
             string _viewChracter = "A";
             StringBuilder loggingInfo = new StringBuilder();
-            // The sample count is one more than the grid's row count, e.g. 5 rows shows 6.
-            string _numOfSampling = Convert.ToString(result_dgview.RowCount + 1);
+            // The sample count is the grid's row count, one row for each sample.
+            string _numOfSampling = Convert.ToString(result_dgview.RowCount);
             // Max, Min and Average throw InvalidOperationException on an empty list, so resultlist
             // must hold at least one value. The format always gives three decimals, e.g. 1.5 shows
             // as "1.500".
@@ -116,9 +116,7 @@ namespace QUADATOR
         private void saveAsExcel()
         {
             SaveFileDialog dialog = new SaveFileDialog();
-            // "hh" is a 12-hour clock with no AM/PM, so 14:05:09 and 02:05:09 give the same
-            // "020509".
-            string recentTime = DateTime.Now.ToString("yyyyMMdd_hhmmss");
+            string recentTime = DateTime.Now.ToString("yyyyMMdd_HHmmss");
 
             dialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal).ToString() + @"\jays\";
             dialog.Filter = "Excel Documents (*.xls)|*.xls";
@@ -133,7 +131,7 @@ namespace QUADATOR
         private void saveAsWord()
         {
             SaveFileDialog dialog = new SaveFileDialog();
-            string recentTime = DateTime.Now.ToString("yyyyMMdd_hhmmss");
+            string recentTime = DateTime.Now.ToString("yyyyMMdd_HHmmss");
 
             dialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal).ToString() + @"\jays\";
             dialog.Filter = "Word Documents (*.doc)|*.doc";
@@ -155,14 +153,11 @@ namespace QUADATOR
                 Utils.saveTableToExcel(this.result_dgview, xlsfilename);
                 wait.Close();
             }
-            catch (Exception exp) { MessageBox.Show("Exception EXPORT: " + exp.Message); }
-            finally
-            {
-                // This runs in finally, so the file is opened and the completion box shown even
-                // after the export threw.
-                Process.Start(xlsfilename);
-                MessageBox.Show("Excel file created " + xlsfilename, "완료", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, TopMostOption);
-            }
+            catch (Exception exp) { wait.Close(); MessageBox.Show("Exception EXPORT: " + exp.Message); return; }
+
+            // Reached only after the export succeeded.
+            Process.Start(xlsfilename);
+            MessageBox.Show("Excel file created " + xlsfilename, "완료", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, TopMostOption);
         }
 
         private void WaitingWordImage(string xlsfilename)
@@ -178,14 +173,9 @@ namespace QUADATOR
                 wait.Close();
 
             }
-            catch (Exception exp) { MessageBox.Show("Exception EXPORT: " + exp.Message); }
-            finally
-            {
+            catch (Exception exp) { wait.Close(); MessageBox.Show("Exception EXPORT: " + exp.Message); return; }
 
-                // This is also in finally, so the completion message appears even when the export
-                // failed.
-                MessageBox.Show("Word file created " + xlsfilename, "완료", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, TopMostOption);
-            }
+            MessageBox.Show("Word file created " + xlsfilename, "완료", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, TopMostOption);
         }
 
         private void setPassFailBtn_Click(object sender, EventArgs e)

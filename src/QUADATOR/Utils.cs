@@ -237,7 +237,7 @@ namespace QUADATOR
                     case -8:
                     case -7:
                         setScaleEnum(ESCALEENUM.NANO);
-                        eunit="nV";
+                        eunit="nA";
                         return ( d*1000000000 ).ToString("0##.#0");
                     case -12:
                     case -11:
@@ -503,7 +503,7 @@ namespace QUADATOR
                 sHeaders = sHeaders.ToString() + System.Convert.ToString(dgv.Columns[j].HeaderText) + "\t";
             stOutput += sHeaders + "\r\n";
             // Export data.
-            for(int i = 0; i < dgv.RowCount - 1; i++) {
+            for(int i = 0; i < dgv.RowCount; i++) {
                 string stLine = "";
                 for(int j = 0; j < dgv.Rows[i].Cells.Count; j++)
                     stLine = stLine.ToString() + Convert.ToString(dgv.Rows[i].Cells[j].Value) + "\t";
@@ -522,6 +522,34 @@ namespace QUADATOR
             w.Flush();
             w.Close();
             fs.Close();
+        }
+
+        /// <summary>
+        /// Writes the grid into a new Excel workbook, the header texts in the first row and each
+        /// row below it, fits the columns and saves the workbook as filename.
+        /// </summary>
+        public static void saveTableToExcel(DataGridView dgv, string filename) {
+            Excel._Application xlApp = (Excel._Application)Microsoft.VisualBasic.Interaction.CreateObject("Excel.Application");
+            Excel._Workbook xlWorkBook = xlApp.Workbooks.Add();
+            Excel._Worksheet xlWorkSheet = (Excel._Worksheet)xlWorkBook.ActiveSheet;
+            Excel.Range xlCells = xlWorkSheet.Cells;
+
+            for(int j = 0; j < dgv.Columns.Count; j++)
+                xlCells[1, j + 1] = dgv.Columns[j].HeaderText;
+            for(int i = 0; i < dgv.RowCount; i++) {
+                for(int j = 0; j < dgv.Rows[i].Cells.Count; j++)
+                    xlCells[i + 2, j + 1] = Convert.ToString(dgv.Rows[i].Cells[j].Value);
+            }
+            xlCells.Columns.AutoFit();
+
+            xlWorkBook.SaveAs(filename);
+            xlWorkBook.Close(false);
+            xlApp.Quit();
+
+            releaseObject(xlCells);
+            releaseObject(xlWorkSheet);
+            releaseObject(xlWorkBook);
+            releaseObject(xlApp);
         }
 
         /// <summary>

@@ -425,8 +425,8 @@ namespace QUADATOR
         public System.Windows.Forms.CheckBox checkPassFailBox;
         private System.Windows.Forms.Label filePathLabel;
         private Label convertFileFmtLabel;
-        private ButtonAdv wordBtn;
-        private ButtonAdv excelBtn;
+        public ButtonAdv wordBtn;
+        public ButtonAdv excelBtn;
         private System.Windows.Forms.SplitContainer dataTableSplitContainer;
         private System.Windows.Forms.Panel panel1;
         private GroupBox infoGBox;

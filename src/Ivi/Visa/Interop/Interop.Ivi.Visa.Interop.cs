@@ -70,6 +70,44 @@ namespace Ivi.Visa.Interop
         }
     }
     
+    /// <summary>
+    /// Open is the 8th method of the registered interface; the gap stands for the 7 before it.
+    /// </summary>
+    [TypeIdentifierAttribute()]
+    [ComImport()]
+    [GuidAttribute("DB8CBF02-D6D3-11D4-AA51-00A024EE30BD")]
+    [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIUnknown)]
+    public interface IResourceManager
+    {
+        
+        void _VtblGap1_7();
+        
+        // Open Operation
+        // Return  Data Type: IVisaSession
+        // Parameter : resourceName    Data Type: string
+        // Parameter : mode    Data Type: AccessMode
+        // Parameter : openTimeout    Data Type: int
+        // Parameter : optionString    Data Type: string
+        [return: MarshalAs(UnmanagedType.Interface)]
+        IVisaSession Open([In()] [MarshalAs(UnmanagedType.BStr)] string resourceName, [In()] Ivi.Visa.Interop.AccessMode mode = Ivi.Visa.Interop.AccessMode.NO_LOCK, [In()] int openTimeout = 2000, [In()] [MarshalAs(UnmanagedType.BStr)] string optionString = "");
+    }
+    
+    [TypeIdentifierAttribute()]
+    [ComImport()]
+    [GuidAttribute("DB8CBF03-D6D3-11D4-AA51-00A024EE30BD")]
+    [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIUnknown)]
+    public interface IVisaSession
+    {
+    }
+    
+    [TypeIdentifierAttribute()]
+    [ComImport()]
+    [GuidAttribute("DB8CBF05-D6D3-11D4-AA51-00A024EE30BD")]
+    [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIUnknown)]
+    public interface IMessage
+    {
+    }
+    
     // AccessMode
     [TypeIdentifierAttribute("db8cbf00-d6d3-11d4-aa51-00a024ee30bd", "Ivi.Visa.Interop.AccessMode")]
     public enum AccessMode

@@ -48,4 +48,77 @@ namespace Microsoft.Office.Interop.Excel
             set;
         }
     }
+    
+    [TypeIdentifierAttribute()]
+    [GuidAttribute("000208D5-0000-0000-C000-000000000046")]
+    [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIDispatch)]
+    [ComImport()]
+    public interface _Application
+    {
+        
+        Workbooks Workbooks
+        {
+            [DispIdAttribute(572)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            [MethodImplAttribute(MethodImplOptions.PreserveSig)]
+            get;
+        }
+        
+        [DispIdAttribute(302)]
+        [MethodImplAttribute(MethodImplOptions.PreserveSig)]
+        void Quit();
+    }
+    
+    [TypeIdentifierAttribute()]
+    [GuidAttribute("000208DB-0000-0000-C000-000000000046")]
+    [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIDispatch)]
+    [ComImport()]
+    public interface Workbooks
+    {
+        
+        [DispIdAttribute(181)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        [MethodImplAttribute(MethodImplOptions.PreserveSig)]
+        _Workbook Add([MarshalAs(UnmanagedType.Struct)] [In()] [Optional()] object Template);
+    }
+    
+    [TypeIdentifierAttribute()]
+    [GuidAttribute("000208DA-0000-0000-C000-000000000046")]
+    [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIDispatch)]
+    [ComImport()]
+    public interface _Workbook
+    {
+        
+        object ActiveSheet
+        {
+            [DispIdAttribute(307)]
+            [return: MarshalAs(UnmanagedType.IDispatch)]
+            [MethodImplAttribute(MethodImplOptions.PreserveSig)]
+            get;
+        }
+        
+        [DispIdAttribute(1925)]
+        [MethodImplAttribute(MethodImplOptions.PreserveSig)]
+        void SaveAs([MarshalAs(UnmanagedType.Struct)] [In()] [Optional()] object Filename);
+        
+        [DispIdAttribute(277)]
+        [MethodImplAttribute(MethodImplOptions.PreserveSig)]
+        void Close([MarshalAs(UnmanagedType.Struct)] [In()] [Optional()] object SaveChanges);
+    }
+    
+    [TypeIdentifierAttribute()]
+    [GuidAttribute("000208D8-0000-0000-C000-000000000046")]
+    [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIDispatch)]
+    [ComImport()]
+    public interface _Worksheet
+    {
+        
+        Range Cells
+        {
+            [DispIdAttribute(238)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            [MethodImplAttribute(MethodImplOptions.PreserveSig)]
+            get;
+        }
+    }
 }
