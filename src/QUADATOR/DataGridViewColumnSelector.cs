@@ -1,18 +1,18 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace QUADATOR
 {
     /// <summary>
     /// A right click on a column header of the grid drops down a list of its columns with check
-    /// boxes. Unchecking a column hides it, checking it shows it again. The list is Width wide and
-    /// at most MaxHeight high.
+    /// boxes below that header. Unchecking a column hides it, checking it shows it again. The list
+    /// is Width wide and at most MaxHeight high, and closes when it loses the focus.
     /// </summary>
     public class DataGridViewColumnSelector
     {
         private DataGridView dataGridView;
         private CheckedListBox columnListBox;
-        private ToolStripDropDown popup;
 
         public int MaxHeight = 300;
         public int Width = 200;
@@ -21,18 +21,13 @@ namespace QUADATOR
         {
             columnListBox = new CheckedListBox();
             columnListBox.CheckOnClick = true;
+            columnListBox.IntegralHeight = false;
+            columnListBox.Visible = false;
             columnListBox.ItemCheck += new ItemCheckEventHandler(columnListBox_ItemCheck);
-
-            ToolStripControlHost host = new ToolStripControlHost(columnListBox);
-            host.Padding = Padding.Empty;
-            host.Margin = Padding.Empty;
-            host.AutoSize = false;
-
-            popup = new ToolStripDropDown();
-            popup.Padding = Padding.Empty;
-            popup.Items.Add(host);
+            columnListBox.Leave += new EventHandler(columnListBox_Leave);
 
             dataGridView = dgv;
+            dataGridView.Controls.Add(columnListBox);
             dataGridView.ColumnHeaderMouseClick += new DataGridViewCellMouseEventHandler(dataGridView_ColumnHeaderMouseClick);
         }
 
@@ -45,16 +40,23 @@ namespace QUADATOR
                 {
                     columnListBox.Items.Add(column.HeaderText, column.Visible);
                 }
-                columnListBox.Height = Math.Min(columnListBox.Items.Count * columnListBox.ItemHeight + 7, MaxHeight);
-                columnListBox.Width = Width;
-                popup.Items[0].Size = columnListBox.Size;
-                popup.Show(Cursor.Position);
+                Rectangle header = dataGridView.GetCellDisplayRectangle(e.ColumnIndex, -1, false);
+                int height = columnListBox.Items.Count * columnListBox.ItemHeight + columnListBox.Height - columnListBox.ClientSize.Height;
+                columnListBox.Bounds = new Rectangle(Math.Max(0, Math.Min(header.Left, dataGridView.ClientSize.Width - Width)), header.Bottom, Width, Math.Min(height, MaxHeight));
+                columnListBox.Visible = true;
+                columnListBox.BringToFront();
+                columnListBox.Focus();
             }
         }
 
         private void columnListBox_ItemCheck(object sender, ItemCheckEventArgs e)
         {
             dataGridView.Columns[e.Index].Visible = (e.NewValue == CheckState.Checked);
+        }
+
+        private void columnListBox_Leave(object sender, EventArgs e)
+        {
+            columnListBox.Visible = false;
         }
     }
 }

@@ -152,12 +152,10 @@ namespace QUADATOR
                 wait.Show();
                 Utils.saveTableToExcel(this.result_dgview, xlsfilename);
                 wait.Close();
+                Process.Start(xlsfilename);
+                MessageBox.Show("Excel file created " + xlsfilename, "완료", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, TopMostOption);
             }
-            catch (Exception exp) { wait.Close(); MessageBox.Show("Exception EXPORT: " + exp.Message); return; }
-
-            // Reached only after the export succeeded.
-            Process.Start(xlsfilename);
-            MessageBox.Show("Excel file created " + xlsfilename, "완료", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, TopMostOption);
+            catch (Exception exp) { wait.Close(); MessageBox.Show("Exception EXPORT: " + exp.Message); }
         }
 
         private void WaitingWordImage(string xlsfilename)
@@ -171,11 +169,9 @@ namespace QUADATOR
                 Utils.ExportAsWORD(this.result_dgview, xlsfilename);
                 Utils.Delay(500);
                 wait.Close();
-
+                MessageBox.Show("Word file created " + xlsfilename, "완료", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, TopMostOption);
             }
-            catch (Exception exp) { wait.Close(); MessageBox.Show("Exception EXPORT: " + exp.Message); return; }
-
-            MessageBox.Show("Word file created " + xlsfilename, "완료", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, TopMostOption);
+            catch (Exception exp) { wait.Close(); MessageBox.Show("Exception EXPORT: " + exp.Message); }
         }
 
         private void setPassFailBtn_Click(object sender, EventArgs e)

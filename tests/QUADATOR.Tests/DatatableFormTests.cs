@@ -29,6 +29,7 @@ namespace QUADATOR.Tests
 
                 FormHelper.Call(grid, "OnColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(1, -1, 5, 5, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)));
                 CheckedListBox list = FormHelper.Get<CheckedListBox>(selector, "columnListBox");
+                Assert.True(list.Visible);
 
                 Assert.Equal(new[] { "참조번호", "Voltage(V)", "Current(A)", "Time(sec)" }, list.Items.Cast<string>());
                 Assert.Equal(210, list.Width);

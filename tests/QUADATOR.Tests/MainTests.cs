@@ -77,6 +77,27 @@ namespace QUADATOR.Tests
         }
 
         [Fact]
+        public void TimeStopRunEndsAfterItsSeconds()
+        {
+            using (new FormHelper())
+            {
+                Main main = ConnectedMain("GPIB0::5::INSTR");
+                DatatableForm table = FormHelper.Get<DatatableForm>(main, "dataTableForm");
+                FormHelper.Get<RadioButton>(main, "timeIntervalRadio").Checked = true;
+                FormHelper.Get<NumericUpDown>(main, "intervalNumeric").Value = 300;
+                FormHelper.Get<RadioButton>(main, "stopTimeRadio").Checked = true;
+                FormHelper.Get<NumericUpDown>(main, "stopTimeNumeric").Value = 1;
+
+                DateTime started = DateTime.Now;
+                FormHelper.Get<Button>(main, "startBtn").PerformClick();
+
+                Assert.InRange((DateTime.Now - started).TotalSeconds, 1.0, 2.0);
+                Assert.InRange(table.result_dgview.RowCount, 3, 4);
+                Assert.Equal("∞", table.goal_lbl.Text);
+            }
+        }
+
+        [Fact]
         public void WrongAddressEndsInTheErrorNotInARun()
         {
             using (FormHelper helper = new FormHelper())
