@@ -24,7 +24,8 @@ namespace QUADATOR
         public string Read(string section, string key)
         {
             List<string> lines = readLines();
-            int index = findKey(lines, section, key);
+            int sectionLine;
+            int index = findKey(lines, section, key, out sectionLine);
 
             if (index < 0)
             {
@@ -34,30 +35,27 @@ namespace QUADATOR
         }
 
         /// <summary>
-        /// Replaces the key's line, or adds it at the end of the section, or adds the section at the
-        /// end of the file.
+        /// Replaces the key's line, or adds it under the section's header, or adds the section at
+        /// the end of the file.
         /// </summary>
         public void Write(string section, string key, string value)
         {
             List<string> lines = readLines();
-            int index = findKey(lines, section, key);
+            int sectionLine;
+            int index = findKey(lines, section, key, out sectionLine);
 
             if (index >= 0)
             {
                 lines[index] = key + "=" + value;
             }
+            else if (sectionLine >= 0)
+            {
+                lines.Insert(sectionLine + 1, key + "=" + value);
+            }
             else
             {
-                int sectionEnd = findSectionEnd(lines, section);
-                if (sectionEnd < 0)
-                {
-                    lines.Add("[" + section + "]");
-                    lines.Add(key + "=" + value);
-                }
-                else
-                {
-                    lines.Insert(sectionEnd, key + "=" + value);
-                }
+                lines.Add("[" + section + "]");
+                lines.Add(key + "=" + value);
             }
             File.WriteAllLines(path, lines.ToArray());
         }
@@ -71,61 +69,32 @@ namespace QUADATOR
             return new List<string>(File.ReadAllLines(path));
         }
 
-        private static string sectionName(string line)
-        {
-            string text = line.Trim();
-            if (text.StartsWith("[") && text.EndsWith("]"))
-            {
-                return text.Substring(1, text.Length - 2).Trim();
-            }
-            return null;
-        }
-
-        private static int findKey(List<string> lines, string section, string key)
+        /// <summary>
+        /// Returns the index of the key's line in the section, or -1; sectionLine is the index of
+        /// the section's header, or -1 without the section.
+        /// </summary>
+        private static int findKey(List<string> lines, string section, string key, out int sectionLine)
         {
             bool inSection = false;
+            sectionLine = -1;
             for (int i = 0; i < lines.Count; i++)
             {
-                string name = sectionName(lines[i]);
-                int equals = lines[i].IndexOf('=');
-                if (name != null)
+                string text = lines[i].Trim();
+                int equals = text.IndexOf('=');
+                if (text.StartsWith("[") && text.EndsWith("]"))
                 {
-                    inSection = String.Equals(name, section, StringComparison.OrdinalIgnoreCase);
+                    inSection = String.Equals(text.Substring(1, text.Length - 2).Trim(), section, StringComparison.OrdinalIgnoreCase);
+                    if (inSection && sectionLine < 0)
+                    {
+                        sectionLine = i;
+                    }
                 }
-                else if (inSection && equals > 0 && String.Equals(lines[i].Substring(0, equals).Trim(), key, StringComparison.OrdinalIgnoreCase))
+                else if (inSection && equals > 0 && String.Equals(text.Substring(0, equals).Trim(), key, StringComparison.OrdinalIgnoreCase))
                 {
                     return i;
                 }
             }
             return -1;
-        }
-
-        /// <summary>
-        /// Returns the index after the section's last non-blank line, or -1 without the section.
-        /// </summary>
-        private static int findSectionEnd(List<string> lines, string section)
-        {
-            int end = -1;
-            for (int i = 0; i < lines.Count; i++)
-            {
-                string name = sectionName(lines[i]);
-                if (name != null)
-                {
-                    if (end >= 0)
-                    {
-                        break;
-                    }
-                    if (String.Equals(name, section, StringComparison.OrdinalIgnoreCase))
-                    {
-                        end = i + 1;
-                    }
-                }
-                else if (end >= 0 && lines[i].Trim() != "")
-                {
-                    end = i + 1;
-                }
-            }
-            return end;
         }
     }
 }

@@ -106,20 +106,14 @@ namespace ExcelStandIn
         internal string ToText()
         {
             StringBuilder text = new StringBuilder();
-            int lastRow = 0;
             foreach (KeyValuePair<int, SortedDictionary<int, object>> row in rows)
             {
-                for (; lastRow < row.Key - 1; lastRow++)
-                {
-                    text.Append("\r\n");
-                }
                 string[] fields = new string[row.Value.Keys.Max()];
                 foreach (KeyValuePair<int, object> cell in row.Value)
                 {
                     fields[cell.Key - 1] = Convert.ToString(cell.Value);
                 }
                 text.Append(String.Join("\t", fields)).Append("\r\n");
-                lastRow = row.Key;
             }
             return text.ToString();
         }
