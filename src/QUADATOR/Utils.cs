@@ -113,19 +113,19 @@ namespace QUADATOR
                     case -2:
                     case -1:
                         setScaleEnum(ESCALEENUM.MILLI);
-                        eunit="V";
+                        eunit="mV";
                         return ( d*1000 ).ToString("0##.#0");
                     case -6:
                     case -5:
                     case -4:
                         setScaleEnum(ESCALEENUM.MICRO);
-                        eunit="V";
+                        eunit="μV";
                         return ( d*1000*1000 ).ToString("0##.#0");
                     case -9:
                     case -8:
                     case -7:
                         setScaleEnum(ESCALEENUM.NANO);
-                        eunit="V";
+                        eunit="nV";
                         return ( d*1000000000 ).ToString("0##.#0");
                     case -12:
                     case -11:
