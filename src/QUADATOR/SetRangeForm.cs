@@ -79,6 +79,7 @@ namespace QUADATOR
             // 
             // minUnitCBox
             // 
+            this.minUnitCBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.minUnitCBox.FormattingEnabled = true;
             this.minUnitCBox.Items.AddRange(new object[] {
             "A"});
@@ -90,6 +91,7 @@ namespace QUADATOR
             // 
             // maxUnitCBox
             // 
+            this.maxUnitCBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.maxUnitCBox.FormattingEnabled = true;
             this.maxUnitCBox.Items.AddRange(new object[] {
             "A"});
@@ -177,7 +179,7 @@ namespace QUADATOR
             minUnitCBox.SelectedIndex = 0;
 
             // Stored text is shown as is. Save parses it again, so unparsable stored text makes
-            // Save throw.
+            // Save ask for a number.
             maxTxtBox.Text = test.Read("Inspect", "maxValue");
             minTxtBox.Text = test.Read("Inspect", "minValue");
         }
@@ -211,12 +213,16 @@ namespace QUADATOR
                     result = 1;
                     break;
                 case 'G' :
+                    result = 1*Math.Pow(10,9);
                     break;
                 case 'K' :
+                    result = 1*Math.Pow(10,3);
                     break;
                 case 'M' :
+                    result = 1*Math.Pow(10,6);
                     break;
                 case 'T' :
+                    result = 1*Math.Pow(10,12);
                     break;
                 case 'f' :
                     result = 1*Math.Pow(10,-15);
@@ -262,9 +268,15 @@ namespace QUADATOR
         {
             INIFiles test = new INIFiles();
             
-            double maxvalue = getMaxValue();
-            
-            double minvalue = getMinValue();
+            double maxvalue;
+            double minvalue;
+            try{
+                maxvalue = getMaxValue();
+                minvalue = getMinValue();
+            }catch(FormatException){
+                MessageBox.Show("최대값과 최소값에 숫자를 입력하세요.");
+                return;
+            }
             
             // Equal limits are rejected as well, so nothing is written unless max is strictly
             // greater than min.

@@ -143,12 +143,12 @@ namespace QUADATOR
                     case -17:
                     case -16:
                     eunit= "V";
-                        return (d*1000000000000000).ToString("0##.#0");
+                        return (d*1000000000000000000).ToString("0##.#0");
                     case -21:
                     case -20:
                     case -19:
                     eunit="V";
-                        return ( d*1000000000000000 ).ToString("0##.#0");
+                        return ( d*1000000000000000000000D ).ToString("0##.#0");
                     default:
                     eunit = "V";
                         return ( d*1000000000000000 ).ToString("0##.#0");
@@ -255,12 +255,12 @@ namespace QUADATOR
                     case -17:
                     case -16:
                     eunit= "a";
-                        return (d*1000000000000000).ToString("0##.#0");
+                        return (d*1000000000000000000).ToString("0##.#0");
                     case -21:
                     case -20:
                     case -19:
                     eunit="z";
-                        return ( d*1000000000000000 ).ToString("0##.#0");
+                        return ( d*1000000000000000000000D ).ToString("0##.#0");
                     default:
                     eunit = "A";
                         return ( d*1000000000000000 ).ToString("0##.#0");
@@ -367,7 +367,7 @@ namespace QUADATOR
                     case 4:
                     case 5:
                         setScaleEnum(ESCALEENUM.KILO);
-                        return d.ToString("##.#0");
+                        return ( d/1000 ).ToString("##.#0");
                     case 6:
                     case 7:
                     case 8:
@@ -404,12 +404,12 @@ namespace QUADATOR
                     case -2:
                     case -1:
                         setScaleEnum(ESCALEENUM.MILLI);
-                        return d.ToString("0#.#0");
+                        return ( d*1000 ).ToString("0#.#0");
                     case -6:
                     case -5:
                     case -4:
                         setScaleEnum(ESCALEENUM.MICRO);
-                        return d.ToString("0#.#0");
+                        return ( d*1000*1000 ).ToString("0#.#0");
                     case -9:
                     case -8:
                     case -7:
@@ -428,11 +428,11 @@ namespace QUADATOR
                     case -18:
                     case -17:
                     case -16:
-                        return ( d*1000000000000000 ).ToString("##.#0");;
+                        return ( d*1000000000000000000 ).ToString("##.#0");;
                     case -21:
                     case -20:
                     case -19:
-                        return ( d*1000000000000000 ).ToString("##.#0");;
+                        return ( d*1000000000000000000000D ).ToString("##.#0");;
                     default:
                         return ( d).ToString("##.#0");;
             } 

@@ -54,6 +54,12 @@ namespace QUADATOR.Tests
                 SetRangeForm form = new SetRangeForm();
                 form.Show();
                 Assert.Equal("1", FormHelper.Get<TextBox>(form, "maxTxtBox").Text);
+                FormHelper.Get<TextBox>(form, "maxTxtBox").Text = "-";
+                FormHelper.Get<Button>(form, "saveBtn").PerformClick();
+
+                Assert.Equal(new[] { "최대값과 최소값에 숫자를 입력하세요." }, helper.Messages);
+                helper.Messages.Clear();
+
                 FormHelper.Get<TextBox>(form, "maxTxtBox").Text = "0.2";
                 FormHelper.Get<TextBox>(form, "minTxtBox").Text = "0.2";
                 FormHelper.Get<Button>(form, "saveBtn").PerformClick();

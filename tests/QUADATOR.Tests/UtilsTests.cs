@@ -23,5 +23,16 @@ namespace QUADATOR.Tests
             Assert.Equal("mV", unit);
             Assert.Equal(500.0, double.Parse(text), 6);
         }
+
+        [Fact]
+        public void UnitlessFormatterScalesTheValueToTheScaleItSets()
+        {
+            Assert.Equal(4.2, double.Parse(Utils.ToEngineeringNotationWithoutUnit(4200)), 6);
+            Assert.Equal(ESCALEENUM.KILO, Utils.getScaleEnum());
+            Assert.Equal(4.2, double.Parse(Utils.ToEngineeringNotationWithoutUnit(0.0042)), 6);
+            Assert.Equal(ESCALEENUM.MILLI, Utils.getScaleEnum());
+            Assert.Equal(4.2, double.Parse(Utils.ToEngineeringNotationWithoutUnit(0.0000042)), 6);
+            Assert.Equal(ESCALEENUM.MICRO, Utils.getScaleEnum());
+        }
     }
 }
