@@ -46,9 +46,9 @@ namespace QUADATOR
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DatatableForm));
             this.result_dgview = new System.Windows.Forms.DataGridView();
             this.index = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.functionName = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.measuretime = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.unitValue = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.voltageColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.currentColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.timeColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.panel3 = new System.Windows.Forms.Panel();
             this.panel2 = new System.Windows.Forms.Panel();
             this.setPassFailBtn = new Syncfusion.Windows.Forms.ButtonAdv();
@@ -98,9 +98,9 @@ namespace QUADATOR
             this.result_dgview.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.result_dgview.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.index,
-            this.functionName,
-            this.measuretime,
-            this.unitValue});
+            this.voltageColumn,
+            this.currentColumn,
+            this.timeColumn});
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle3.BackColor = System.Drawing.SystemColors.Window;
             dataGridViewCellStyle3.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
@@ -126,29 +126,29 @@ namespace QUADATOR
             this.index.Name = "index";
             this.index.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
-            // functionName
+            // voltageColumn
             // 
             dataGridViewCellStyle5.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
-            this.functionName.DefaultCellStyle = dataGridViewCellStyle5;
-            this.functionName.HeaderText = "Voltage(V)";
-            this.functionName.Name = "functionName";
-            this.functionName.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.voltageColumn.DefaultCellStyle = dataGridViewCellStyle5;
+            this.voltageColumn.HeaderText = "Voltage(V)";
+            this.voltageColumn.Name = "voltageColumn";
+            this.voltageColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
-            // measuretime
+            // currentColumn
             // 
             dataGridViewCellStyle6.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
-            this.measuretime.DefaultCellStyle = dataGridViewCellStyle6;
-            this.measuretime.HeaderText = "Current(A)";
-            this.measuretime.Name = "measuretime";
-            this.measuretime.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.currentColumn.DefaultCellStyle = dataGridViewCellStyle6;
+            this.currentColumn.HeaderText = "Current(A)";
+            this.currentColumn.Name = "currentColumn";
+            this.currentColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
-            // unitValue
+            // timeColumn
             // 
             dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
-            this.unitValue.DefaultCellStyle = dataGridViewCellStyle7;
-            this.unitValue.HeaderText = "Time(sec)";
-            this.unitValue.Name = "unitValue";
-            this.unitValue.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.timeColumn.DefaultCellStyle = dataGridViewCellStyle7;
+            this.timeColumn.HeaderText = "Time(sec)";
+            this.timeColumn.Name = "timeColumn";
+            this.timeColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
             // panel3
             // 
@@ -435,9 +435,9 @@ namespace QUADATOR
         public Label between_lbl;
         public TextBox filePathTxtBox;
         private DataGridViewTextBoxColumn index;
-        private DataGridViewTextBoxColumn functionName;
-        private DataGridViewTextBoxColumn measuretime;
-        private DataGridViewTextBoxColumn unitValue;
+        private DataGridViewTextBoxColumn voltageColumn;
+        private DataGridViewTextBoxColumn currentColumn;
+        private DataGridViewTextBoxColumn timeColumn;
         public Label infinitelbl;
         public System.Windows.Forms.CheckBox checkSoundBox;
         public ButtonAdv setPassFailBtn;

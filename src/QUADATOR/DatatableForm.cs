@@ -191,9 +191,9 @@ namespace QUADATOR
             else
             {
                 result_dgview.Columns.Remove("value");
-                // After "value" is removed, index 3 is the Time(sec) column again, and it is set
-                // back to fill the remaining width.
-                result_dgview.Columns[3].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+                // After "value" is removed, the Time(sec) column is last again, and it is set back
+                // to fill the remaining width.
+                timeColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             }
         }
 
