@@ -53,10 +53,10 @@ namespace QUADATOR
             this.panel2 = new System.Windows.Forms.Panel();
             this.setPassFailBtn = new Syncfusion.Windows.Forms.ButtonAdv();
             this.checkSoundBox = new System.Windows.Forms.CheckBox();
-            this.infinitelbl = new System.Windows.Forms.Label();
+            this.goalTitleLbl = new System.Windows.Forms.Label();
             this.between_lbl = new System.Windows.Forms.Label();
             this.goal_lbl = new System.Windows.Forms.Label();
-            this.stepIndexRowValue = new System.Windows.Forms.Label();
+            this.countValueLbl = new System.Windows.Forms.Label();
             this.countLbl = new System.Windows.Forms.Label();
             this.checkPassFailBox = new System.Windows.Forms.CheckBox();
             this.filePathLabel = new System.Windows.Forms.Label();
@@ -163,10 +163,10 @@ namespace QUADATOR
             // 
             this.panel2.Controls.Add(this.setPassFailBtn);
             this.panel2.Controls.Add(this.checkSoundBox);
-            this.panel2.Controls.Add(this.infinitelbl);
+            this.panel2.Controls.Add(this.goalTitleLbl);
             this.panel2.Controls.Add(this.between_lbl);
             this.panel2.Controls.Add(this.goal_lbl);
-            this.panel2.Controls.Add(this.stepIndexRowValue);
+            this.panel2.Controls.Add(this.countValueLbl);
             this.panel2.Controls.Add(this.countLbl);
             this.panel2.Controls.Add(this.checkPassFailBox);
             this.panel2.Controls.Add(this.filePathLabel);
@@ -206,17 +206,17 @@ namespace QUADATOR
             this.checkSoundBox.Text = "소리적용";
             this.checkSoundBox.UseVisualStyleBackColor = true;
             // 
-            // infinitelbl
+            // goalTitleLbl
             // 
-            this.infinitelbl.AutoSize = true;
-            this.infinitelbl.Font = new System.Drawing.Font("맑은 고딕", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-            this.infinitelbl.ForeColor = System.Drawing.Color.Navy;
-            this.infinitelbl.Location = new System.Drawing.Point(263, 6);
-            this.infinitelbl.Name = "infinitelbl";
-            this.infinitelbl.Size = new System.Drawing.Size(54, 21);
-            this.infinitelbl.TabIndex = 107;
-            this.infinitelbl.Text = "목표 /";
-            this.infinitelbl.Visible = false;
+            this.goalTitleLbl.AutoSize = true;
+            this.goalTitleLbl.Font = new System.Drawing.Font("맑은 고딕", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.goalTitleLbl.ForeColor = System.Drawing.Color.Navy;
+            this.goalTitleLbl.Location = new System.Drawing.Point(263, 6);
+            this.goalTitleLbl.Name = "goalTitleLbl";
+            this.goalTitleLbl.Size = new System.Drawing.Size(54, 21);
+            this.goalTitleLbl.TabIndex = 107;
+            this.goalTitleLbl.Text = "목표 /";
+            this.goalTitleLbl.Visible = false;
             // 
             // between_lbl
             // 
@@ -241,16 +241,16 @@ namespace QUADATOR
             this.goal_lbl.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.goal_lbl.Visible = false;
             // 
-            // stepIndexRowValue
+            // countValueLbl
             // 
-            this.stepIndexRowValue.Font = new System.Drawing.Font("맑은 고딕", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-            this.stepIndexRowValue.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(192)))), ((int)(((byte)(0)))));
-            this.stepIndexRowValue.Location = new System.Drawing.Point(315, 27);
-            this.stepIndexRowValue.Name = "stepIndexRowValue";
-            this.stepIndexRowValue.Size = new System.Drawing.Size(37, 26);
-            this.stepIndexRowValue.TabIndex = 100;
-            this.stepIndexRowValue.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.stepIndexRowValue.Visible = false;
+            this.countValueLbl.Font = new System.Drawing.Font("맑은 고딕", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.countValueLbl.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(192)))), ((int)(((byte)(0)))));
+            this.countValueLbl.Location = new System.Drawing.Point(315, 27);
+            this.countValueLbl.Name = "countValueLbl";
+            this.countValueLbl.Size = new System.Drawing.Size(37, 26);
+            this.countValueLbl.TabIndex = 100;
+            this.countValueLbl.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.countValueLbl.Visible = false;
             // 
             // countLbl
             // 
@@ -420,7 +420,7 @@ namespace QUADATOR
         public DataGridView result_dgview;
         private Panel panel3;
         private Panel panel2;
-        public Label stepIndexRowValue;
+        public Label countValueLbl;
         public Label countLbl;
         public System.Windows.Forms.CheckBox checkPassFailBox;
         private System.Windows.Forms.Label filePathLabel;
@@ -438,7 +438,7 @@ namespace QUADATOR
         private DataGridViewTextBoxColumn voltageColumn;
         private DataGridViewTextBoxColumn currentColumn;
         private DataGridViewTextBoxColumn timeColumn;
-        public Label infinitelbl;
+        public Label goalTitleLbl;
         public System.Windows.Forms.CheckBox checkSoundBox;
         public ButtonAdv setPassFailBtn;
     }

@@ -536,13 +536,13 @@ namespace QUADATOR
             stopRequested = false;
 
             dataTableForm.setClearTable();
-            dataTableForm.infinitelbl.Visible = true;
+            dataTableForm.goalTitleLbl.Visible = true;
             dataTableForm.countLbl.Visible = true;
             dataTableForm.goal_lbl.Visible = true;
             dataTableForm.between_lbl.Visible = true;
-            dataTableForm.stepIndexRowValue.Visible = true;
+            dataTableForm.countValueLbl.Visible = true;
             dataTableForm.goal_lbl.Text = (Utils.getLoggingStopCondition() == LOGGING_STOPCONDITION.SAMPLE_STOP) ? Utils.sampleCount.ToString() : "∞";
-            dataTableForm.stepIndexRowValue.Text = "0";
+            dataTableForm.countValueLbl.Text = "0";
 
             if (Utils.getLoggingStartCondition() == LOGGING_STARTCONDITION.TIME_START)
             {
@@ -618,7 +618,7 @@ namespace QUADATOR
             currUnitLbl.Text = unit;
 
             currentList.Add(current);
-            dataTableForm.stepIndexRowValue.Text = currentList.Count.ToString();
+            dataTableForm.countValueLbl.Text = currentList.Count.ToString();
             dataTableForm.loggingInformation(currentList);
         }
 

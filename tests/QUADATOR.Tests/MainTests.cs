@@ -43,7 +43,7 @@ namespace QUADATOR.Tests
                     Assert.Equal("0.500", grid.Rows[i].Cells[2].Value);
                 }
                 Assert.Equal("3", table.goal_lbl.Text);
-                Assert.Equal("3", table.stepIndexRowValue.Text);
+                Assert.Equal("3", table.countValueLbl.Text);
                 Assert.StartsWith("측정샘플링수: 3\r\n", FormHelper.Get<Label>(table, "InfoLabel").Text);
                 Assert.Equal("mA", FormHelper.Get<Label>(main, "currUnitLbl").Text);
                 Assert.True(table.excelBtn.Enabled && table.wordBtn.Enabled);
