@@ -23,17 +23,17 @@ namespace QUADATOR
         public DatatableForm()
         {
             this.InitializeComponent();
-            this.resultDataGridView_DataBinding();
+            this.createColumnSelector();
             this.createToDirectory();
         }
 
-        public int getRowCount()
+        public int getNextRowNumber()
         {
             // Returns one more than the rows currently shown, e.g. 5 rows gives 6.
             return result_dgview.RowCount + 1;
         }
 
-        public void resultDataGridView_DataBinding()
+        public void createColumnSelector()
         {
             columnSelector = new DataGridViewColumnSelector(this.result_dgview);
             columnSelector.MaxHeight = 200;
@@ -43,7 +43,7 @@ namespace QUADATOR
         public void loggingInformation(List<double> resultlist)
         {
             // This unit suffix goes after each of the max, min and average values.
-            string _viewChracter = "A";
+            string _unit = "A";
             StringBuilder loggingInfo = new StringBuilder();
             // The sample count is the grid's row count, one row for each sample.
             string _numOfSampling = Convert.ToString(result_dgview.RowCount);
@@ -55,9 +55,9 @@ namespace QUADATOR
             string _averageValue = resultlist.Average().ToString("0.##0");
 
             loggingInfo.Append("측정샘플링수: ").Append(_numOfSampling).Append("\r\n");
-            loggingInfo.Append("최대값: ").Append(_maxValue + _viewChracter).Append("    ");
-            loggingInfo.Append("최소값: ").Append(_minValue + _viewChracter).Append("    ");
-            loggingInfo.Append("평균값: ").Append(_averageValue + _viewChracter).Append("\r\n");
+            loggingInfo.Append("최대값: ").Append(_maxValue + _unit).Append("    ");
+            loggingInfo.Append("최소값: ").Append(_minValue + _unit).Append("    ");
+            loggingInfo.Append("평균값: ").Append(_averageValue + _unit).Append("\r\n");
 
             this.InfoLabel.Text = loggingInfo.ToString();
         }
@@ -158,7 +158,7 @@ namespace QUADATOR
             catch (Exception exp) { wait.Close(); MessageBox.Show("Exception EXPORT: " + exp.Message); }
         }
 
-        private void WaitingWordImage(string xlsfilename)
+        private void WaitingWordImage(string docfilename)
         {
             ExportingSplash wait = new ExportingSplash();
             try
@@ -166,10 +166,10 @@ namespace QUADATOR
                 wait.TopMost = true;
                 wait.BackgroundImage = global::QUADATOR.Properties.Resources.Microsoft_Word_2013_logo_svg;
                 wait.Show();
-                Utils.ExportAsWORD(this.result_dgview, xlsfilename);
+                Utils.ExportAsWORD(this.result_dgview, docfilename);
                 Utils.Delay(500);
                 wait.Close();
-                MessageBox.Show("Word file created " + xlsfilename, "완료", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, TopMostOption);
+                MessageBox.Show("Word file created " + docfilename, "완료", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, TopMostOption);
             }
             catch (Exception exp) { wait.Close(); MessageBox.Show("Exception EXPORT: " + exp.Message); }
         }

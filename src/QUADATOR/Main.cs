@@ -600,7 +600,7 @@ namespace QUADATOR
             double seconds = (DateTime.Now - beginTime).TotalSeconds;
 
             DataGridView table = dataTableForm.result_dgview;
-            int row = table.Rows.Add(dataTableForm.getRowCount(), Utils.ToEngineeringNotation(voltage), Utils.ToEngineeringNotation(current), Utils.ToEngineeringNotation(seconds));
+            int row = table.Rows.Add(dataTableForm.getNextRowNumber(), Utils.ToEngineeringNotation(voltage), Utils.ToEngineeringNotation(current), Utils.ToEngineeringNotation(seconds));
             if (dataTableForm.checkPassFailBox.Checked)
             {
                 string judgement = judgePassFail(current);
