@@ -118,7 +118,7 @@ namespace QUADATOR
             SaveFileDialog dialog = new SaveFileDialog();
             string recentTime = DateTime.Now.ToString("yyyyMMdd_HHmmss");
 
-            dialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal).ToString() + @"\jays\";
+            dialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\jays\";
             dialog.Filter = "Excel Documents (*.xls)|*.xls";
             dialog.FileName = String.Format("DORREVIOLogging_{0}.xls", recentTime);
 
@@ -133,7 +133,7 @@ namespace QUADATOR
             SaveFileDialog dialog = new SaveFileDialog();
             string recentTime = DateTime.Now.ToString("yyyyMMdd_HHmmss");
 
-            dialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal).ToString() + @"\jays\";
+            dialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\jays\";
             dialog.Filter = "Word Documents (*.doc)|*.doc";
             dialog.FileName = String.Format("DORREVIOLogging_{0}.doc", recentTime);
 

@@ -500,20 +500,20 @@ namespace QUADATOR
             string sHeaders = "";
 
             for(int j = 0; j < dgv.Columns.Count; j++)
-                sHeaders = sHeaders.ToString() + System.Convert.ToString(dgv.Columns[j].HeaderText) + "\t";
+                sHeaders = sHeaders + dgv.Columns[j].HeaderText + "\t";
             stOutput += sHeaders + "\r\n";
             // Export data.
             for(int i = 0; i < dgv.RowCount; i++) {
                 string stLine = "";
                 for(int j = 0; j < dgv.Rows[i].Cells.Count; j++)
-                    stLine = stLine.ToString() + Convert.ToString(dgv.Rows[i].Cells[j].Value) + "\t";
+                    stLine = stLine + Convert.ToString(dgv.Rows[i].Cells[j].Value) + "\t";
                 stOutput += stLine + "\r\n";
             }
 
-            // Despite the variable name, Encoding.Default on .NET Framework is the system ANSI
-            // code page. Characters it cannot represent are replaced.
-            Encoding utf8 = Encoding.Default;
-            byte[] output = utf8.GetBytes(stOutput);
+            // Encoding.Default on .NET Framework is the system ANSI code page. Characters it cannot
+            // represent are replaced.
+            Encoding encoding = Encoding.Default;
+            byte[] output = encoding.GetBytes(stOutput);
             // FileMode.Create truncates any existing file of that name.
             FileStream fs = new FileStream(filename, FileMode.Create);
             BinaryWriter w = new BinaryWriter(fs);
