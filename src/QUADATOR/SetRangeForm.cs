@@ -173,15 +173,15 @@ namespace QUADATOR
         public SetRangeForm()
         {
             InitializeComponent();
-            INIFiles test = new INIFiles();
+            INIFiles ini = new INIFiles();
 
             maxUnitCBox.SelectedIndex = 0;
             minUnitCBox.SelectedIndex = 0;
 
             // Stored text is shown as is. Save parses it again, so unparsable stored text makes
             // Save ask for a number.
-            maxTxtBox.Text = test.Read("Inspect", "maxValue");
-            minTxtBox.Text = test.Read("Inspect", "minValue");
+            maxTxtBox.Text = ini.Read("Inspect", "maxValue");
+            minTxtBox.Text = ini.Read("Inspect", "minValue");
         }
 
         private void maxTxtBox_KeyPress(object sender, KeyPressEventArgs e)
@@ -206,9 +206,9 @@ namespace QUADATOR
         /// becomes 0.005. The combo boxes hold only "A", which falls to the default of 1. An empty
         /// string throws IndexOutOfRangeException.
         /// </summary>
-        public double convertUnitTxtToExponent(string max){
+        public double convertUnitTxtToExponent(string unit){
             double result = 0.0;
-            switch(max[0]){//단위에 맞춰 10^x 단위에 맞추기
+            switch(unit[0]){//단위에 맞춰 10^x 단위에 맞추기
                 case ' ' :
                     result = 1;
                     break;
@@ -251,22 +251,18 @@ namespace QUADATOR
             // Parsed with the current culture's decimal separator. Text such as "-" or "" throws
             // FormatException.
             double value = Double.Parse(maxTxtBox.Text);
-            double maxvalue = value*convertUnitTxtToExponent(maxUnit);
-
-            return maxvalue;
+            return value*convertUnitTxtToExponent(maxUnit);
         }
         
         private double getMinValue(){
             string minUnit = minUnitCBox.SelectedItem.ToString();
             double value = Double.Parse(minTxtBox.Text);
-            double minvalue = value*convertUnitTxtToExponent(minUnit);
-
-            return minvalue;
+            return value*convertUnitTxtToExponent(minUnit);
         }
         
         private void saveBtn_Click(object sender, EventArgs e)
         {
-            INIFiles test = new INIFiles();
+            INIFiles ini = new INIFiles();
             
             double maxvalue;
             double minvalue;
@@ -285,8 +281,8 @@ namespace QUADATOR
             }else{
                 // Written with the current culture's number format, so the file's separator
                 // depends on the machine.
-                test.Write("Inspect", "maxValue", maxvalue.ToString());
-                test.Write("Inspect", "minValue", minvalue.ToString()); 
+                ini.Write("Inspect", "maxValue", maxvalue.ToString());
+                ini.Write("Inspect", "minValue", minvalue.ToString()); 
                 MessageBox.Show("저장완료.");
                 this.Close();
             }
